@@ -1079,7 +1079,11 @@ namespace DiGen
 			myPrintDoc.OriginAtMargins = true;
 			prDlg.Document = myPrintDoc;
 			if (prDlg.ShowDialog() == DialogResult.OK)
+			{
+				// A preview leaves its own controller on the document, so the printer one is set here.
+				myPrintDoc.PrintController = new StandardPrintController();
 				myPrintDoc.Print();
+			}
 		}
 		private void btnPreview_Click(object sender, System.EventArgs e)
 		{
@@ -1099,6 +1103,9 @@ namespace DiGen
 			ppDlg.PrintPreviewControl.Rows = 2;
 			ppDlg.Text = "DiGen Personal Diary Generator - Print Preview";
 			ppDlg.Document = myPrintDoc;
+			// A print leaves the printer's controller on the document; the preview puts its own in
+			// place only over a preview controller.
+			myPrintDoc.PrintController = new PreviewPrintController();
 			ppDlg.ShowDialog();
 			Show();
 		}

@@ -255,6 +255,18 @@ namespace DiGen.Tests
         }
 
         [Fact]
+        public void PreviewAndPrintEachGoWhereTheyShouldWhateverRanBefore()
+        {
+            Choose("rbtnXLong");
+            Assert.Equal(3, Preview());
+            Assert.Equal(3, Print());
+            int pdfs = Pdfs().Length;
+            Assert.Equal(3, Preview());
+            Thread.Sleep(3000);
+            Assert.Equal(pdfs, Pdfs().Length);
+        }
+
+        [Fact]
         public void AboutOpensAndClosesWithItsButton()
         {
             bool shown = false;
