@@ -461,6 +461,7 @@ namespace DiGen
 		private void btnEndDate_Click(object sender, System.EventArgs e)
 		{
 			DDialog.Text = "DiGen - Set End Date";
+			DDialog.MaximumDate = makeEndOfNextYear(startDateInUse);
 			switch (printFormat)
 			{
 				// The end must leave room for at least one full page of the chosen format. For the
@@ -470,7 +471,6 @@ namespace DiGen
 				case 3: DDialog.MinimumDate = startDateInUse; break;
 				case 4: DDialog.MinimumDate = startDateInUse.AddDays(6); break;
 			}
-			DDialog.MaximumDate = makeEndOfNextYear(startDateInUse);
 			DialogResult dlgR = DDialog.ShowDialog();
 			if (dlgR == DialogResult.OK)
 			{
@@ -817,7 +817,7 @@ namespace DiGen
 							printFont10, Brushes.Black, dayOfYr, bottomAlign);
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed).ToString(longFormDateFormat),
 							printFont20, Brushes.Black, headerbox, strcenter);
-						e.Graphics.DrawString(startDateInUse.ToString("yyyy"),
+						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed).ToString("yyyy"),
 							printFont20, Brushes.Black, headerbox, strright);
 						e.Graphics.DrawLine(myBPen, 5, 33, 745, 33);
 						t = 0 + 10;

@@ -230,6 +230,18 @@ namespace DiGen.Tests
         }
 
         [Fact]
+        public void EndDateDialogOpensAfterTheStartMovesBeyondItsLastLimit()
+        {
+            Choose("rbtnMedForm");
+            WhenShown(f => f is frmDateDialog, f => Find<Button>(f, "btnDDCancel").PerformClick());
+            Find<Button>(form, "btnEndDate").PerformClick();
+            DateTime picked = new DateTime(today.Year + 1, 12, 29);
+            PickDate("btnStartDate", picked);
+            PickDate("btnEndDate", Monday(picked).AddDays(6), d => Assert.Equal(Monday(picked).AddDays(6), d.MinimumDate));
+            Assert.Equal("Current End Date : " + Day(Monday(picked).AddDays(6)), Label("lblEndDate"));
+        }
+
+        [Fact]
         public void TheCoverSheetBoxAddsOrDropsTheCoverPage()
         {
             Choose("rbtnMedForm");
