@@ -31,6 +31,7 @@ namespace DiGen
 		private System.Windows.Forms.PrintDialog prDlg;
 		private System.Windows.Forms.PictureBox pbPageImg;
 		private System.Windows.Forms.RadioButton rbtnXLong;
+		private System.Windows.Forms.RadioButton rbtnShortForm;
 		private System.Windows.Forms.Button btnAbout;
 
 		public mnfrmDiGen()
@@ -72,6 +73,7 @@ namespace DiGen
 			this.btnQuit = new System.Windows.Forms.Button();
 			this.lblcopyright = new System.Windows.Forms.Label();
 			this.gbxFormat = new System.Windows.Forms.GroupBox();
+			this.rbtnShortForm = new System.Windows.Forms.RadioButton();
 			this.rbtnXLong = new System.Windows.Forms.RadioButton();
 			this.rbtnLongForm = new System.Windows.Forms.RadioButton();
 			this.rbtnMedForm = new System.Windows.Forms.RadioButton();
@@ -138,6 +140,7 @@ namespace DiGen
 			// gbxFormat
 			// 
 			this.gbxFormat.BackColor = System.Drawing.Color.Transparent;
+			this.gbxFormat.Controls.Add(this.rbtnShortForm);
 			this.gbxFormat.Controls.Add(this.rbtnXLong);
 			this.gbxFormat.Controls.Add(this.rbtnLongForm);
 			this.gbxFormat.Controls.Add(this.rbtnMedForm);
@@ -149,10 +152,23 @@ namespace DiGen
 			this.gbxFormat.TabStop = false;
 			this.gbxFormat.Text = "Page Format";
 			// 
+			// rbtnShortForm
+			// 
+			this.rbtnShortForm.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.rbtnShortForm.Location = new System.Drawing.Point(20, 20);
+			this.rbtnShortForm.Name = "rbtnShortForm";
+			this.rbtnShortForm.Size = new System.Drawing.Size(224, 20);
+			this.rbtnShortForm.TabIndex = 2;
+			this.rbtnShortForm.Text = "Short Form (1 Month per Page)";
+			this.rbtnShortForm.UseVisualStyleBackColor = true;
+			this.rbtnShortForm.MouseLeave += new System.EventHandler(this.onHoverOutSFShow);
+			this.rbtnShortForm.MouseEnter += new System.EventHandler(this.onHoverSFShow);
+			this.rbtnShortForm.CheckedChanged += new System.EventHandler(this.rbtnShortForm_CheckedChanged);
+			// 
 			// rbtnXLong
 			// 
 			this.rbtnXLong.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.rbtnXLong.Location = new System.Drawing.Point(20, 56);
+			this.rbtnXLong.Location = new System.Drawing.Point(20, 68);
 			this.rbtnXLong.Name = "rbtnXLong";
 			this.rbtnXLong.Size = new System.Drawing.Size(224, 20);
 			this.rbtnXLong.TabIndex = 5;
@@ -165,7 +181,7 @@ namespace DiGen
 			// rbtnLongForm
 			// 
 			this.rbtnLongForm.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.rbtnLongForm.Location = new System.Drawing.Point(20, 82);
+			this.rbtnLongForm.Location = new System.Drawing.Point(20, 92);
 			this.rbtnLongForm.Name = "rbtnLongForm";
 			this.rbtnLongForm.Size = new System.Drawing.Size(210, 20);
 			this.rbtnLongForm.TabIndex = 4;
@@ -178,7 +194,7 @@ namespace DiGen
 			// rbtnMedForm
 			// 
 			this.rbtnMedForm.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.rbtnMedForm.Location = new System.Drawing.Point(20, 26);
+			this.rbtnMedForm.Location = new System.Drawing.Point(20, 44);
 			this.rbtnMedForm.Name = "rbtnMedForm";
 			this.rbtnMedForm.Size = new System.Drawing.Size(210, 20);
 			this.rbtnMedForm.TabIndex = 3;
@@ -404,6 +420,7 @@ namespace DiGen
 			rbtnMedForm.Checked = false;
 			rbtnLongForm.Checked = false;
 			rbtnXLong.Checked = false;
+			rbtnShortForm.Checked = false;
 			gbxStartEndDates.Enabled = false;
 			// Until a format is picked, the end label shows the end of next year, while
 			// endDateInUse still holds today. Choosing a format replaces both values.
@@ -438,6 +455,14 @@ namespace DiGen
 		private void rbtnXLong_CheckedChanged(object sender, System.EventArgs e)
 		{
 			printFormat = 4;
+			startDateInUse = DateTime.Today;
+			setDates();
+			turnOnButtons();
+		}
+
+		private void rbtnShortForm_CheckedChanged(object sender, System.EventArgs e)
+		{
+			printFormat = 1;
 			startDateInUse = DateTime.Today;
 			setDates();
 			turnOnButtons();

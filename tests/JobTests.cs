@@ -187,14 +187,26 @@ namespace DiGen.Tests
         }
 
         [Fact]
+        public void ShortFormTakesWholeMonthsOnePagePerMonth()
+        {
+            Choose("rbtnShortForm");
+            DateTime first = new DateTime(today.Year, today.Month, 1);
+            Assert.Equal("Current Start Date : " + Day(first), Label("lblStartDate"));
+            Assert.Equal("Current End Date : " + Day(first.AddMonths(1).AddDays(-1)), Label("lblEndDate"));
+            PickDate("btnEndDate", first.AddMonths(2).AddDays(9));
+            Assert.Equal("Current End Date : " + Day(first.AddMonths(3).AddDays(-1)), Label("lblEndDate"));
+            Assert.Equal(1 + 3, Preview());
+        }
+
+        [Fact]
         public void HoveringAFormatShowsItsSamplePage()
         {
             MethodInfo enter = typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance);
             MethodInfo leave = typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance);
             PictureBox sample = Find<PictureBox>(form, "pbPageImg");
-            enter.Invoke(Find<RadioButton>(form, "rbtnXLong"), new object[] { EventArgs.Empty });
+            enter.Invoke(Find<RadioButton>(form, "rbtnShortForm"), new object[] { EventArgs.Empty });
             Assert.True(sample.Visible);
-            leave.Invoke(Find<RadioButton>(form, "rbtnXLong"), new object[] { EventArgs.Empty });
+            leave.Invoke(Find<RadioButton>(form, "rbtnShortForm"), new object[] { EventArgs.Empty });
             Assert.False(sample.Visible);
         }
 
