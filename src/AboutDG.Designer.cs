@@ -40,7 +40,7 @@ namespace DiGen
             this.lblcopyright.Name = "lblcopyright";
             this.lblcopyright.Size = new System.Drawing.Size(270, 14);
             this.lblcopyright.TabIndex = 0;
-            this.lblcopyright.Text = "Diary Generator (DiGen) - Copyright (c) 2014 BrariVel";
+            this.lblcopyright.Text = "DiGen - Copyright (c) 2014 BrariVel";
             this.lblcopyright.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lblInfo
@@ -51,7 +51,7 @@ namespace DiGen
             this.lblInfo.Name = "lblInfo";
             this.lblInfo.Size = new System.Drawing.Size(263, 153);
             this.lblInfo.TabIndex = 1;
-            this.lblInfo.Text = "Diary Generator (DiGen)\r\n\r\nDiGen - Diary Generator & Printer\r\n";
+            this.lblInfo.Text = "Diary Generator (DiGen)\r\n\r\nDiGen - Diary Generator && Printer\r\n";
             this.lblInfo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // btnAboutOK
@@ -79,7 +79,9 @@ namespace DiGen
             this.Controls.Add(this.lblcopyright);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
+            this.MaximumSize = new System.Drawing.Size(300, 273);
             this.MinimizeBox = false;
+            this.MinimumSize = new System.Drawing.Size(300, 273);
             this.Name = "AboutDG";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
