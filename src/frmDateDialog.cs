@@ -38,6 +38,7 @@ namespace DiGen
 
         public DateTime MaximumDate
         {
+            get { return dtpDDialog.MaxDate; }
             set { dtpDDialog.MaxDate = value; }
         }
 

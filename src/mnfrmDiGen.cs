@@ -486,6 +486,9 @@ namespace DiGen
 		private void btnEndDate_Click(object sender, System.EventArgs e)
 		{
 			DDialog.Text = "DiGen - Set End Date";
+			// The dialog is shared with Change StartDate, so the start's limits are kept and put
+			// back once the end is picked.
+			DateTime startMinimum = DDialog.MinimumDate, startMaximum = DDialog.MaximumDate;
 			DDialog.MaximumDate = makeEndOfNextYear(startDateInUse);
 			switch (printFormat)
 			{
@@ -497,6 +500,8 @@ namespace DiGen
 				case 4: DDialog.MinimumDate = startDateInUse.AddDays(6); break;
 			}
 			DialogResult dlgR = DDialog.ShowDialog();
+			DDialog.MaximumDate = startMaximum;
+			DDialog.MinimumDate = startMinimum;
 			if (dlgR == DialogResult.OK)
 			{
 				endDateInUse = DDialog.DatePickedVal;

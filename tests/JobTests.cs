@@ -214,8 +214,9 @@ namespace DiGen.Tests
         public void ChangingTheStartDateSnapsItToTheFormat()
         {
             Choose("rbtnMedForm");
-            DateTime picked = today.AddDays(30);
-            PickDate("btnStartDate", picked);
+            PickDate("btnEndDate", today.AddDays(60));
+            DateTime picked = today.AddYears(2);
+            PickDate("btnStartDate", picked, d => Assert.Equal(Monday(today), d.MinimumDate));
             Assert.Equal("Current Start Date : " + Day(Monday(picked)), Label("lblStartDate"));
             Assert.Equal("Current End Date : " + Day(Monday(picked).AddDays(6)), Label("lblEndDate"));
 
