@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -105,6 +106,28 @@ namespace DiGen.Tests
             Assert.True(hidden, "the main window is hidden during the preview");
             Assert.True(form.Visible, "the main window is back after the preview");
             return pages;
+        }
+
+        /// <summary>
+        /// Draws the pages of the last Preview once more, as the preview does, and gives them.
+        /// </summary>
+        private Image[] PreviewPages()
+        {
+            PreviewPrintController pages = new PreviewPrintController();
+            Document().PrintController = pages;
+            Document().Print();
+            return pages.GetPreviewPageInfo().Select(p => p.Image).ToArray();
+        }
+
+        /// <summary>
+        /// Compares the top right corner of two pages, where the Long Form prints the year.
+        /// </summary>
+        private static bool SameYearCorner(Image one, Image other)
+        {
+            for (int x = 600; x < 800; x++)
+                for (int y = 0; y < 60; y++)
+                    if (((Bitmap)one).GetPixel(x, y) != ((Bitmap)other).GetPixel(x, y)) return false;
+            return true;
         }
 
         private static string PdfFolder
@@ -270,6 +293,13 @@ namespace DiGen.Tests
             Assert.Equal(1 + 2, Preview());
             Choose("rbtnLongForm");
             Assert.Equal(1 + (new DateTime(today.Year, 12, 31) - today).Days + 1, Preview());
+
+            PickDate("btnStartDate", new DateTime(today.Year + 1, 12, 30));
+            PickDate("btnEndDate", new DateTime(today.Year + 2, 1, 1));
+            Assert.Equal(1 + 3, Preview());
+            Image[] pages = PreviewPages();
+            Assert.True(SameYearCorner(pages[1], pages[2]), "30 and 31 December show the same year");
+            Assert.False(SameYearCorner(pages[2], pages[3]), "1 January shows the next year");
         }
 
         [Fact]
