@@ -714,13 +714,13 @@ namespace DiGen
 						// row at 42.
 						switch (noOfDays)
 						{
-							case 28: interval = 36; cursorY = 1026 + 12;
+							case 28: interval = 36; cursorY = 1038;
 								break;
-							case 29: interval = 34; cursorY = 1008 + 10;
+							case 29: interval = 34; cursorY = 1018;
 								break;
-							case 30: interval = 33; cursorY = 1017 + 6;
+							case 30: interval = 33; cursorY = 1023;
 								break;
-							case 31: interval = 32; cursorY = 1022 + 4;
+							case 31: interval = 32; cursorY = 1026;
 								break;
 						}
 						punchHoleMarkers(e);
@@ -728,7 +728,7 @@ namespace DiGen
 							printFont20, Brushes.Black, headerbox, strcenter);
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed).Year.ToString(),
 							printFont20, Brushes.Black, headerbox, strright);
-						e.Graphics.DrawLine(myBPen, 0, 25 + 8, 730, 25 + 8);
+						e.Graphics.DrawLine(myBPen, 0, 33, 730, 33);
 						// The day counter advances here and not after the loop, so the next page
 						// starts on the first day of the following month.
 						for (i = 1; i <= noOfDays; i++)
@@ -740,7 +740,7 @@ namespace DiGen
 							e.Graphics.DrawLine(myBPen, 0, ty + 24, 730, ty + 24);
 							ty = ty + interval;
 							daysElapsed++;
-							e.Graphics.DrawLine(myBPen, 120, 25 + 8, 120, cursorY);
+							e.Graphics.DrawLine(myBPen, 120, 33, 120, cursorY);
 						}
 						e.Graphics.DrawString("Page " + (pagesPrinted + 1).ToString() + " of " + totalPagesToPrint.ToString(),
 							printFont10, Brushes.Black, footerbox, strleft);
@@ -779,9 +779,9 @@ namespace DiGen
 								startDateInUse.AddDays(daysElapsed + 6).ToString("yy"),
 								printFont20, Brushes.Black, headerbox, strright);
 						}
-						e.Graphics.DrawLine(myBPen, 0, 25 + 8, 700 + 30, 25 + 8);
+						e.Graphics.DrawLine(myBPen, 0, 33, 730, 33);
 						t = 0;
-						cursorY = 25 + 10;
+						cursorY = 35;
 						for (i = 1; i <= 3; i++)
 						{
 							e.Graphics.DrawLine(myBPen, t, cursorY + 250, t + 350, cursorY + 250);
@@ -795,30 +795,30 @@ namespace DiGen
 							cursorY = cursorY + 250;
 						}
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed).Day.ToString(),
-							printFont24, Brushes.Black, 0, 12f + 25);
-						e.Graphics.DrawString("Monday", printFont16, Brushes.Black, 45, 15f + 25);
+							printFont24, Brushes.Black, 0, 37f);
+						e.Graphics.DrawString("Monday", printFont16, Brushes.Black, 45, 40f);
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 1).Day.ToString(),
-							printFont24, Brushes.Black, 380, 12f + 25);
-						e.Graphics.DrawString("Tuesday", printFont16, Brushes.Black, 425, 15f + 25);
+							printFont24, Brushes.Black, 380, 37f);
+						e.Graphics.DrawString("Tuesday", printFont16, Brushes.Black, 425, 40f);
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 2).Day.ToString(),
-							printFont24, Brushes.Black, 0, 262f + 25);
-						e.Graphics.DrawString("Wednesday", printFont16, Brushes.Black, 45, 265f + 25);
+							printFont24, Brushes.Black, 0, 287f);
+						e.Graphics.DrawString("Wednesday", printFont16, Brushes.Black, 45, 290f);
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 3).Day.ToString(),
-							printFont24, Brushes.Black, 380, 262f + 25);
-						e.Graphics.DrawString("Thursday", printFont16, Brushes.Black, 425, 265f + 25);
+							printFont24, Brushes.Black, 380, 287f);
+						e.Graphics.DrawString("Thursday", printFont16, Brushes.Black, 425, 290f);
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 4).Day.ToString(),
-							printFont24, Brushes.Black, 0, 512f + 25);
-						e.Graphics.DrawString("Friday", printFont16, Brushes.Black, 45, 515f + 25);
+							printFont24, Brushes.Black, 0, 537f);
+						e.Graphics.DrawString("Friday", printFont16, Brushes.Black, 45, 540f);
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 5).Day.ToString(),
-							printFont24, Brushes.Black, 380, 512f + 25);
-						e.Graphics.DrawString("Saturday", printFont16, Brushes.Black, 425, 515f + 25);
+							printFont24, Brushes.Black, 380, 537f);
+						e.Graphics.DrawString("Saturday", printFont16, Brushes.Black, 425, 540f);
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 6).Day.ToString(),
-							printFont24, Brushes.Black, 0, 765f + 25);
-						e.Graphics.DrawString("Sunday", printFont16, Brushes.Black, 45, 765f + 25);
+							printFont24, Brushes.Black, 0, 790f);
+						e.Graphics.DrawString("Sunday", printFont16, Brushes.Black, 45, 790f);
 						// A week page always consumes 7 days. The fixed Monday to Sunday labels
 						// rely on the start being snapped to a Monday.
 						daysElapsed = daysElapsed + 7;
-						e.Graphics.DrawString("Notes", printFont16, Brushes.Black, 380, 765f + 25);
+						e.Graphics.DrawString("Notes", printFont16, Brushes.Black, 380, 790f);
 						// There are four blocks of 8 grey lines 25 apart plus a gap of 50, which
 						// makes 250 per block. That matches the 250 spacing of the day boxes
 						// above, so each block sits inside its pair of days.
@@ -833,7 +833,7 @@ namespace DiGen
 							}
 							cursorY = cursorY + 50;
 						}
-						e.Graphics.DrawLine(myBPen, 0 + 5, 25 + 730 + 275, 745, 25 + 730 + 275);
+						e.Graphics.DrawLine(myBPen, 5, 1030, 745, 1030);
 						e.Graphics.DrawString("Page " + (pagesPrinted + 1).ToString() + " of " + totalPagesToPrint.ToString(),
 							printFont10, Brushes.Black, footerbox, strleft);
 						e.Graphics.DrawString("Standard Form Diary", printFont10, Brushes.Black, footerbox, strright);
@@ -850,16 +850,16 @@ namespace DiGen
 						e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed).ToString("yyyy"),
 							printFont20, Brushes.Black, headerbox, strright);
 						e.Graphics.DrawLine(myBPen, 5, 33, 745, 33);
-						t = 0 + 10;
+						t = 10;
 						// There are 23 ruled lines 40 apart, starting at 90, so the last one falls
 						// at 90 + 22 * 40 = 970, above the bottom rule at 1030.
-						cursorY = 25 + 65;
+						cursorY = 90;
 						for (i = 1; i <= 23; i++)
 						{
-							e.Graphics.DrawLine(myGPen, t, cursorY, t + 700 + 30, cursorY);
-							cursorY = cursorY + 35 + 5;
+							e.Graphics.DrawLine(myGPen, t, cursorY, t + 730, cursorY);
+							cursorY = cursorY + 40;
 						}
-						e.Graphics.DrawLine(myBPen, 5, 25 + 730 + 275, 745, 25 + 730 + 275);
+						e.Graphics.DrawLine(myBPen, 5, 1030, 745, 1030);
 						e.Graphics.DrawString("Page " + (pagesPrinted + 1).ToString() + " of " + totalPagesToPrint.ToString(),
 								printFont10, Brushes.Black, footerbox, strleft);
 						e.Graphics.DrawString("Long Form Diary", printFont10, Brushes.Black, footerbox, strright);
@@ -902,24 +902,24 @@ namespace DiGen
 							}
 							e.Graphics.DrawLine(myBPen, 0, 33, 730, 33);
 							t = 0;
-							cursorY = 30 + 250;
+							cursorY = 280;
 							for (i = 1; i <= 4; i++)
 							{
 								e.Graphics.DrawLine(myBPen, t, cursorY, t + 730, cursorY);
 								cursorY = cursorY + 250;
 							}
 							e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed).Day.ToString(),
-								 printFont24, Brushes.Black, 0, 15f + 25);
-							e.Graphics.DrawString("Monday", printFont16, Brushes.Black, 45, 15f + 25);
+								 printFont24, Brushes.Black, 0, 40f);
+							e.Graphics.DrawString("Monday", printFont16, Brushes.Black, 45, 40f);
 							e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 1).Day.ToString(),
-								printFont24, Brushes.Black, 0, 265f + 25);
-							e.Graphics.DrawString("Tuesday", printFont16, Brushes.Black, 45, 265f + 25);
+								printFont24, Brushes.Black, 0, 290f);
+							e.Graphics.DrawString("Tuesday", printFont16, Brushes.Black, 45, 290f);
 							e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 2).Day.ToString(),
-								printFont24, Brushes.Black, 0, 515f + 25);
-							e.Graphics.DrawString("Wednesday", printFont16, Brushes.Black, 45, 515f + 25);
+								printFont24, Brushes.Black, 0, 540f);
+							e.Graphics.DrawString("Wednesday", printFont16, Brushes.Black, 45, 540f);
 							e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 3).Day.ToString(),
-								printFont24, Brushes.Black, 0, 765f + 25);
-							e.Graphics.DrawString("Thursday", printFont16, Brushes.Black, 45, 765f + 25);
+								printFont24, Brushes.Black, 0, 790f);
+							e.Graphics.DrawString("Thursday", printFont16, Brushes.Black, 45, 790f);
 							cursorY = 80;
 							for (int v = 1; v <= 4; v++)
 							{
@@ -930,7 +930,7 @@ namespace DiGen
 								}
 								cursorY = cursorY + 50;
 							}
-							e.Graphics.DrawLine(myBPen, 5, 25 + 730 + 275, 730, 25 + 730 + 275);
+							e.Graphics.DrawLine(myBPen, 5, 1030, 730, 1030);
 							e.Graphics.DrawString("Page " + (pagesPrinted + 1).ToString() + " of " + totalPagesToPrint.ToString(),
 							printFont10, Brushes.Black, footerbox, strleft);
 							e.Graphics.DrawString("Std-Plus Form Diary", printFont10, Brushes.Black, footerbox, strright);
@@ -968,22 +968,22 @@ namespace DiGen
 							}
 							e.Graphics.DrawLine(myBPen, 0, 33, 730, 33);
 							t = 0;
-							cursorY = 25 + 255;
+							cursorY = 280;
 							for (i = 1; i <= 4; i++)
 							{
 								e.Graphics.DrawLine(myBPen, t, cursorY, t + 730, cursorY);
 								cursorY = cursorY + 250;
 							}
 							e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed).Day.ToString(),
-								 printFont24, Brushes.Black, 0, 15f + 25);
-							e.Graphics.DrawString("Friday", printFont16, Brushes.Black, 45, 15f + 25);
+								 printFont24, Brushes.Black, 0, 40f);
+							e.Graphics.DrawString("Friday", printFont16, Brushes.Black, 45, 40f);
 							e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 1).Day.ToString(),
-								printFont24, Brushes.Black, 0, 265f + 25);
-							e.Graphics.DrawString("Saturday", printFont16, Brushes.Black, 45, 265f + 25);
+								printFont24, Brushes.Black, 0, 290f);
+							e.Graphics.DrawString("Saturday", printFont16, Brushes.Black, 45, 290f);
 							e.Graphics.DrawString(startDateInUse.AddDays(daysElapsed + 2).Day.ToString(),
-								printFont24, Brushes.Black, 0, 515f + 25);
-							e.Graphics.DrawString("Sunday", printFont16, Brushes.Black, 45, 515f + 25);
-							e.Graphics.DrawString("Notes", printFont16, Brushes.Black, 0, 765f + 25);
+								printFont24, Brushes.Black, 0, 540f);
+							e.Graphics.DrawString("Sunday", printFont16, Brushes.Black, 45, 540f);
+							e.Graphics.DrawString("Notes", printFont16, Brushes.Black, 0, 790f);
 							cursorY = 80;
 							for (int v = 1; v <= 4; v++)
 							{
@@ -994,7 +994,7 @@ namespace DiGen
 								}
 								cursorY = cursorY + 50;
 							}
-							e.Graphics.DrawLine(myBPen, 5, 25 + 730 + 275, 730, 25 + 730 + 275);
+							e.Graphics.DrawLine(myBPen, 5, 1030, 730, 1030);
 							e.Graphics.DrawString("Page " + (pagesPrinted + 1).ToString() + " of " + totalPagesToPrint.ToString(),
 							printFont10, Brushes.Black, footerbox, strleft);
 							e.Graphics.DrawString("Std-Plus Form Diary", printFont10, Brushes.Black, footerbox, strright);
