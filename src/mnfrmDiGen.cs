@@ -564,8 +564,7 @@ namespace DiGen
 
 		private DateTime makeEndOfThisYear(DateTime PassedinDate)
 		{
-			DateTime dt2 = new DateTime(PassedinDate.Year, 12, 31);
-			return dt2;
+			return new DateTime(PassedinDate.Year, 12, 31);
 		}
 
 		/// <summary>
@@ -575,8 +574,7 @@ namespace DiGen
 		private DateTime makeEndOfNextYear(DateTime PassedinDate)
 		{
 			PassedinDate = PassedinDate.AddYears(1);
-			DateTime dt2 = new DateTime(PassedinDate.Year, 12, 31);
-			return dt2;
+			return new DateTime(PassedinDate.Year, 12, 31);
 		}
 
 		/// <summary>
@@ -604,15 +602,13 @@ namespace DiGen
 
 		private DateTime makeItFirstOfMonth(DateTime datePassedIn)
 		{
-			DateTime dt2 = new DateTime(datePassedIn.Year, datePassedIn.Month, 1);
-			return dt2;
+			return new DateTime(datePassedIn.Year, datePassedIn.Month, 1);
 		}
 
 		private DateTime makeItLastOfMonth(DateTime datePassedIn)
 		{
 			int noOfDays = DateTime.DaysInMonth(datePassedIn.Year, datePassedIn.Month);
-			DateTime dt2 = new DateTime(datePassedIn.Year, datePassedIn.Month, noOfDays);
-			return dt2;
+			return new DateTime(datePassedIn.Year, datePassedIn.Month, noOfDays);
 		}
 
 		#region Radio Button Code and GBX Code
@@ -703,9 +699,8 @@ namespace DiGen
 				switch (printFormat)
 				{
 					case 1:
-						DateTime dt;
-						dt = startDateInUse.AddDays(daysElapsed);
-						int noOfDays = DateTime.DaysInMonth(dt.Year, startDateInUse.AddDays(daysElapsed).Month);
+						DateTime dt = startDateInUse.AddDays(daysElapsed);
+						int noOfDays = DateTime.DaysInMonth(dt.Year, dt.Month);
 						int interval = 0;
 						int topLine = 5;
 						int ty = 42;
