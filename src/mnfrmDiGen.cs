@@ -30,7 +30,7 @@ namespace DiGen
 		private System.Windows.Forms.PrintPreviewDialog ppDlg;
 		private System.Windows.Forms.PrintDialog prDlg;
 		private System.Windows.Forms.PictureBox pbPageImg;
-		private System.Windows.Forms.RadioButton rbtnXLong;
+		private System.Windows.Forms.RadioButton rbtnStdPlus;
 		private System.Windows.Forms.RadioButton rbtnShortForm;
 		private System.Windows.Forms.Button btnAbout;
 
@@ -74,7 +74,7 @@ namespace DiGen
 			this.lblcopyright = new System.Windows.Forms.Label();
 			this.gbxFormat = new System.Windows.Forms.GroupBox();
 			this.rbtnShortForm = new System.Windows.Forms.RadioButton();
-			this.rbtnXLong = new System.Windows.Forms.RadioButton();
+			this.rbtnStdPlus = new System.Windows.Forms.RadioButton();
 			this.rbtnLongForm = new System.Windows.Forms.RadioButton();
 			this.rbtnMedForm = new System.Windows.Forms.RadioButton();
 			this.gbxStartEndDates = new System.Windows.Forms.GroupBox();
@@ -141,7 +141,7 @@ namespace DiGen
 			// 
 			this.gbxFormat.BackColor = System.Drawing.Color.Transparent;
 			this.gbxFormat.Controls.Add(this.rbtnShortForm);
-			this.gbxFormat.Controls.Add(this.rbtnXLong);
+			this.gbxFormat.Controls.Add(this.rbtnStdPlus);
 			this.gbxFormat.Controls.Add(this.rbtnLongForm);
 			this.gbxFormat.Controls.Add(this.rbtnMedForm);
 			this.gbxFormat.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -165,18 +165,18 @@ namespace DiGen
 			this.rbtnShortForm.MouseEnter += new System.EventHandler(this.onHoverSFShow);
 			this.rbtnShortForm.CheckedChanged += new System.EventHandler(this.rbtnShortForm_CheckedChanged);
 			// 
-			// rbtnXLong
+			// rbtnStdPlus
 			// 
-			this.rbtnXLong.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.rbtnXLong.Location = new System.Drawing.Point(20, 68);
-			this.rbtnXLong.Name = "rbtnXLong";
-			this.rbtnXLong.Size = new System.Drawing.Size(224, 20);
-			this.rbtnXLong.TabIndex = 5;
-			this.rbtnXLong.Text = "Std Plus (7 Days over 2 Pages)";
-			this.rbtnXLong.UseVisualStyleBackColor = true;
-			this.rbtnXLong.MouseLeave += new System.EventHandler(this.onHoverOutStdPlusFormatShow);
-			this.rbtnXLong.MouseEnter += new System.EventHandler(this.onHoverStdPlusFormatShow);
-			this.rbtnXLong.CheckedChanged += new System.EventHandler(this.rbtnXLong_CheckedChanged);
+			this.rbtnStdPlus.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.rbtnStdPlus.Location = new System.Drawing.Point(20, 68);
+			this.rbtnStdPlus.Name = "rbtnStdPlus";
+			this.rbtnStdPlus.Size = new System.Drawing.Size(224, 20);
+			this.rbtnStdPlus.TabIndex = 5;
+			this.rbtnStdPlus.Text = "Std Plus (7 Days over 2 Pages)";
+			this.rbtnStdPlus.UseVisualStyleBackColor = true;
+			this.rbtnStdPlus.MouseLeave += new System.EventHandler(this.onHoverOutStdPlusFormatShow);
+			this.rbtnStdPlus.MouseEnter += new System.EventHandler(this.onHoverStdPlusFormatShow);
+			this.rbtnStdPlus.CheckedChanged += new System.EventHandler(this.rbtnStdPlus_CheckedChanged);
 			// 
 			// rbtnLongForm
 			// 
@@ -409,7 +409,7 @@ namespace DiGen
 		private int totalPagesToPrint = 0;
 		private int pagesPrinted = 0;
 		private int daysElapsed = 0;
-		private int xLongPageNum = 1;
+		private int stdPlusPageNum = 1;
 
 		private void mnfrmDiGen_Load(object sender, System.EventArgs e)
 		{
@@ -419,7 +419,7 @@ namespace DiGen
 			gbxFormat.Enabled = true;
 			rbtnMedForm.Checked = false;
 			rbtnLongForm.Checked = false;
-			rbtnXLong.Checked = false;
+			rbtnStdPlus.Checked = false;
 			rbtnShortForm.Checked = false;
 			gbxStartEndDates.Enabled = false;
 			// Until a format is picked, the end label shows the end of next year, while
@@ -452,7 +452,7 @@ namespace DiGen
 			turnOnButtons();
 		}
 
-		private void rbtnXLong_CheckedChanged(object sender, System.EventArgs e)
+		private void rbtnStdPlus_CheckedChanged(object sender, System.EventArgs e)
 		{
 			printFormat = 4;
 			startDateInUse = DateTime.Today;
@@ -862,12 +862,12 @@ namespace DiGen
 						daysElapsed++;
 						break;
 
-					// This layout alternates between two page halves using xLongPageNum. The first
+					// This layout alternates between two page halves using stdPlusPageNum. The first
 					// half prints Monday to Thursday and advances 4 days. The second prints Friday
 					// to Sunday and advances 3. Together they advance 7 days per two pages, which
 					// matches the count in calculatePagesToPrint.
 					case 4:
-						if (xLongPageNum == 1)
+						if (stdPlusPageNum == 1)
 						{
 							punchHoleMarkers(e);
 							e.Graphics.DrawString("Days No. " + startDateInUse.AddDays(daysElapsed).DayOfYear.ToString() +
@@ -931,7 +931,7 @@ namespace DiGen
 							e.Graphics.DrawString("Std-Plus Form Diary", printFont10, Brushes.Black, footerbox, strright);
 							e.Graphics.DrawString("DiGen Diary Generator - Copyright (c) 2014 LormeVia Software", printFont10, Brushes.Black, footerbox, strcenter);
 							daysElapsed = daysElapsed + 4;
-							xLongPageNum = 2;
+							stdPlusPageNum = 2;
 						}
 						else
 						{
@@ -995,7 +995,7 @@ namespace DiGen
 							e.Graphics.DrawString("Std-Plus Form Diary", printFont10, Brushes.Black, footerbox, strright);
 							e.Graphics.DrawString("DiGen Diary Generator - Copyright (c) 2014 LormeVia Software", printFont10, Brushes.Black, footerbox, strcenter);
 							daysElapsed = daysElapsed + 3;
-							xLongPageNum = 1;
+							stdPlusPageNum = 1;
 						}
 						break;
 				}
@@ -1032,7 +1032,7 @@ namespace DiGen
 		/// </summary>
 		private void setPrintVariable()
 		{
-			xLongPageNum = 1;
+			stdPlusPageNum = 1;
 			pagesPrinted = 0;
 			coversheetReq = printCoverSheet;
 			if (coversheetReq)

@@ -289,7 +289,7 @@ namespace DiGen.Tests
         [Fact]
         public void PreviewShowsTheCoverThenTheFormatsPages()
         {
-            Choose("rbtnXLong");
+            Choose("rbtnStdPlus");
             Assert.Equal(1 + 2, Preview());
             Choose("rbtnLongForm");
             Assert.Equal(1 + (new DateTime(today.Year, 12, 31) - today).Days + 1, Preview());
@@ -312,7 +312,7 @@ namespace DiGen.Tests
         [Fact]
         public void PreviewAndPrintEachGoWhereTheyShouldWhateverRanBefore()
         {
-            Choose("rbtnXLong");
+            Choose("rbtnStdPlus");
             Assert.Equal(3, Preview());
             Assert.Equal(3, Print());
             int pdfs = Pdfs().Length;
