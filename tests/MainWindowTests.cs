@@ -15,14 +15,14 @@ using Xunit;
 namespace DiGen.Tests
 {
     /// <summary>
-    /// One test a job of the main window, through the forms as Program.Main joins them.
+    /// One test for each task of the main window, through the forms as Program.Main joins them.
     /// </summary>
-    public class JobTests : IDisposable
+    public class MainWindowTests : IDisposable
     {
         private readonly mnfrmDiGen form = new mnfrmDiGen();
         private DateTime today = DateTime.Today;
 
-        public JobTests()
+        public MainWindowTests()
         {
             form.Show();
         }
